@@ -705,7 +705,7 @@ namespace WordGraph
 
         private void tsmiExit_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Application.Exit();
+            this.Close();
         }
 
         private void tsmiEditor_Click(object sender, EventArgs e)
