@@ -357,6 +357,7 @@ namespace WordGraph
             }
 
             //レイアウトの読み込み
+            this.StartPosition = FormStartPosition.Manual;
             this.Left = Properties.Settings.Default.Left;
             this.Top = Properties.Settings.Default.Top;
             this.Width = Properties.Settings.Default.Width;
