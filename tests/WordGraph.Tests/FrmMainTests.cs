@@ -175,6 +175,13 @@ namespace WordGraph.Tests
         }
 
         [Fact]
+        public void TheFirstOpenWithNoFileChosenYetCanLookForItsFolder()
+        {
+            string first = (string)Properties.Settings.Default.Properties["FilePath"].DefaultValue;
+            Assert.False(Directory.Exists(Path.GetDirectoryName(first)));
+        }
+
+        [Fact]
         public void ExitSavesWhatTheNextStartRestores()
         {
             string path = Helper.Outline(Fruits);
@@ -183,12 +190,15 @@ namespace WordGraph.Tests
             Helper.Call(f, "tsmiExit_Click", f, EventArgs.Empty);
             Assert.True(f.IsDisposed);
 
-            Properties.Settings s = Properties.Settings.Default;
-            s.Reload();
-            Assert.Equal(path, s.FilePath);
-            Assert.True(s.sFrame);
-            Assert.False(s.sGravity);
-            Assert.Equal(new[] { 40, 30, 650, 480 }, new[] { s.Left, s.Top, s.Width, s.Height });
+            Properties.Settings.Default.Reload();
+            using (frmMain next = new frmMain())
+            {
+                next.Show();
+                Assert.Equal(Path.GetFileName(path), Helper.Get<ToolStripStatusLabel>(next, "tssFileName").Text);
+                Assert.True(Helper.Get<CheckBox>(next, "cbShowFrame").Checked);
+                Assert.False(Helper.Get<CheckBox>(next, "cbGrav").Checked);
+                Assert.Equal(new Rectangle(40, 30, 650, 480), next.Bounds);
+            }
         }
     }
 }
