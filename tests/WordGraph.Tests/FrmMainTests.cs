@@ -91,11 +91,10 @@ namespace WordGraph.Tests
                 Helper.Get<CheckBox>(f, "cbShowFrame").Checked = true;
                 Assert.True(dg.GraphObj.Status.ShowFrame);
                 PictureBox pict = Helper.Get<PictureBox>(f, "pictMain");
+                dg.Wall(pict);
+                dg.DrawGraphObject(pict);
                 Bitmap bmp = new Bitmap(pict.Image);
-                var inside = Words(f).Values.Where(g => g.MyLabel.ObjectRank > 0 && g.MyPosition.X >= 0 && g.MyPosition.Y >= 0
-                    && g.MyPosition.X + g.MySize.Width < pict.Width && g.MyPosition.Y < pict.Height).ToList();
-                Assert.NotEmpty(inside);
-                foreach (GraphStatus g in inside)
+                foreach (GraphStatus g in Words(f).Values.Where(g => g.MyLabel.ObjectRank > 0))
                     Assert.True(bmp.GetPixel(g.MyPosition.X + 1, g.MyPosition.Y).GetBrightness() < 0.9);
 
                 Helper.Get<CheckBox>(f, "cbGrav").Checked = false;
