@@ -108,7 +108,8 @@ namespace Microsoft.Office.Interop.PowerPoint
             using (Bitmap b = new Bitmap(ScaleWidth, ScaleHeight))
             {
                 using (Graphics g = Graphics.FromImage(b)) g.Clear(Color.White);
-                b.Save(FileName, FilterName == "jpg" ? ImageFormat.Jpeg : ImageFormat.Png);
+                using (FileStream fs = File.Create(FileName))
+                    b.Save(fs, FilterName == "jpg" ? ImageFormat.Jpeg : ImageFormat.Png);
             }
         }
     }
