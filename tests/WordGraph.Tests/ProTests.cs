@@ -71,6 +71,8 @@ namespace WordGraph.Tests
             Assert.Equal("user1", saved.LoginID);
             Assert.NotEqual(System.Text.Encoding.UTF8.GetBytes("secret1"), saved.LoginPass);
             Assert.Equal("secret1", saved.DecryptPassword());
+            Assert.Equal("secret1", System.Text.Encoding.UTF8.GetString(System.Security.Cryptography.ProtectedData.Unprotect(saved.LoginPass,
+                System.Text.Encoding.UTF8.GetBytes(JalnoZo.LoginInfo.key), System.Security.Cryptography.DataProtectionScope.CurrentUser)));
             Assert.False(saved.Regist);
         }
 
