@@ -116,20 +116,22 @@ namespace JalnoZo
         public object LoadFromBinaryFile(string path)
         {
             //読み込むファイル
-            System.IO.FileStream fs = new System.IO.FileStream(
+            using (System.IO.FileStream fs = new System.IO.FileStream(
                 path,
                 System.IO.FileMode.Open,
-                System.IO.FileAccess.Read);
+                System.IO.FileAccess.Read))
+            {
             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f2 =
                 new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
             // Limits the stream to LoginInfo; any other type in the file throws
-            // SerializationException.
+            // SerializationException, and the file is closed all the same.
             f2.Binder = new RestrictedBinder(typeof(LoginInfo));
             object obj2 = f2.Deserialize(fs);
 
             fs.Close();
 
             return obj2;
+            }
         }
 
         /// <summary>
