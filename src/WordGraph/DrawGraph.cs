@@ -79,7 +79,8 @@ namespace WordGraph
 
         /// <summary>
         /// The first object with a given title goes back to its recorded position, and later
-        /// objects with the same title get random ones.
+        /// objects with the same title get random ones. The root, never recorded, keeps a random
+        /// one.
         /// </summary>
         public void ShuffleObjPos(PictureBox PictBox)
         {
@@ -104,7 +105,8 @@ namespace WordGraph
                 else
                 {
                     FirstOne.Add(g.MyTitle, true);
-                    g.MyPosition = PositionHistory[g.MyTitle];
+                    if (PositionHistory.ContainsKey(g.MyTitle))
+                        g.MyPosition = PositionHistory[g.MyTitle];
                 }
             }
         }
@@ -750,13 +752,14 @@ namespace WordGraph
 
             List<string> InputData = new List<string>();
 
-            // A synthetic root is added and every file line is indented one tab, so the file's
-            // top-level lines become children of this root.
+            // A synthetic root is added and every non-empty file line is indented one tab, so the
+            // file's top-level lines become children of this root. Blank lines stay empty for
+            // Ignore, keeping each index equal to its line number.
             InputData.Add("●");
 
             for (int i = 0; i < lines.Length; i++)
             {
-                InputData.Add("\t" + lines[i]);
+                InputData.Add(lines[i] == "" ? "" : "\t" + lines[i]);
             }
 
             return InputData;

@@ -45,6 +45,21 @@ namespace WordGraph.Tests
         }
 
         [Fact]
+        public void BlankLinesAreSkippedAndShufflingKeepsEveryWordInTheBox()
+        {
+            DrawGraph dg = new DrawGraph();
+            Assert.True(dg.SetObject(Helper.Outline("A", "\tB", "", "\tC")));
+            Assert.Equal(4, dg.GraphObj.ObjectList.Count);
+            Assert.Equal(2, dg.GraphObj.ObjectList["1_0"].LabelList.Count);
+
+            PictureBox pict = new PictureBox { Width = 300, Height = 200 };
+            dg.setObjPos(pict);
+            dg.ShuffleObjPos(pict);
+            foreach (GraphStatus g in dg.GraphObj.ObjectList.Values)
+                Assert.InRange(g.MyPosition.X, 0, 300 - g.MySize.Width);
+        }
+
+        [Fact]
         public void WallKeepsMovableWordsInsideThePictureBox()
         {
             PictureBox pict = new PictureBox { Width = 300, Height = 200 };
