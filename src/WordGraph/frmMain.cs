@@ -654,9 +654,9 @@ namespace WordGraph
             sa.CreatePrompt = false;
 
 
-            if (sa.ShowDialog() == DialogResult.OK)
+            // Nothing is exported before a graph has been drawn into pictMain.Image.
+            if (pictMain.Image != null && sa.ShowDialog() == DialogResult.OK)
             {
-                // The image is copied because pictMain.Image must already hold a drawn graph.
                 Bitmap bmp = new Bitmap(pictMain.Image);
                 // The case numbers follow the filter order, BMP, JPEG, GIF, PNG, and are 1-based.
                 switch (sa.FilterIndex)
@@ -697,7 +697,8 @@ namespace WordGraph
 
         private void tsmiCopyClipBoard_Click(object sender, EventArgs e)
         {
-            // A copy is put on the clipboard, not the live picture box image.
+            // A copy is put on the clipboard, not the live picture box image, once a graph is drawn.
+            if (pictMain.Image == null) return;
             Bitmap bitmap = new Bitmap(pictMain.Image);
             //PowerPoint形式じゃコピーできんかった。
             Clipboard.SetImage((Image)bitmap);

@@ -181,6 +181,16 @@ namespace WordGraph.Tests
         }
 
         [Fact]
+        public void CopyingBeforeAGraphIsDrawnDoesNothing()
+        {
+            using (frmMain f = Helper.Open(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt")))
+            {
+                Helper.Call(f, "tsmiCopyClipBoard_Click", f, EventArgs.Empty);
+                Assert.Null(Helper.Get<PictureBox>(f, "pictMain").Image);
+            }
+        }
+
+        [Fact]
         public void ExitSavesWhatTheNextStartRestores()
         {
             string path = Helper.Outline(Fruits);
