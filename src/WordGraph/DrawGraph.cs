@@ -504,7 +504,9 @@ namespace WordGraph
                 }
                 Graphics gp = PictBox.CreateGraphics();
                 // PictBox.Image gets a clone because canvas is disposed a few lines below.
+                Image old = PictBox.Image;
                 PictBox.Image = (Image)canvas.Clone();
+                if (old != null) old.Dispose();
                 gp.DrawImage(canvas, 0, 0, PictBox.Width, PictBox.Height);
                 canvas.Dispose();
                 g.Dispose();

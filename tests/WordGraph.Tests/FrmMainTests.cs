@@ -62,6 +62,10 @@ namespace WordGraph.Tests
                         green |= c.G > 100 && c.R < 80 && c.B < 80;
                     }
                 Assert.True(green);
+                PictureBox pict = Helper.Get<PictureBox>(f, "pictMain");
+                Image drawn = pict.Image;
+                Helper.Get<DrawGraph>(f, "dg").DrawGraphObject(pict);
+                Assert.Throws<ArgumentException>(() => drawn.Width);
                 // Each link from a word is a dark line through its midpoint.
                 foreach (GraphStatus g in w.Values.Where(g => g.MyLabel.ObjectRank > 0))
                     foreach (ObjectLabel l in g.LabelList)
