@@ -127,6 +127,8 @@ namespace WordGraph
                 {
                     GS.MySize = g.MeasureString(GS.MyTitle, GraphObj.Status.MyFont);
                 }
+                g.Dispose();
+                canvas.Dispose();
 
                 Random Rnd = new Random();
 
@@ -203,8 +205,8 @@ namespace WordGraph
                 {
                     if (g.MyLabel != g2.MyLabel)
                     {
-                        float x2 = g2.MyPosition.X + g.MySize.Width / 2;
-                        float y2 = g2.MyPosition.Y + g.MySize.Height / 2;
+                        float x2 = g2.MyPosition.X + g2.MySize.Width / 2;
+                        float y2 = g2.MyPosition.Y + g2.MySize.Height / 2;
 
                         double dx = Math.Abs(x1 - x2);
                         double dy = Math.Abs(y1 - y2);
@@ -484,6 +486,7 @@ namespace WordGraph
                         {
                             g.DrawLine(mypen2, StartX, StartY, EndX, EndY);
                         }
+                        mypen2.Dispose();
                     }
                 }
 
@@ -511,8 +514,10 @@ namespace WordGraph
                 canvas.Dispose();
                 g.Dispose();
                 gp.Dispose();
+                mypen.Dispose();
 
             }
+            p.Dispose();
             return true;
         }
 
@@ -544,7 +549,7 @@ namespace WordGraph
                     EndY = GS2.MyPosition.Y + (int)(GS2.MySize.Height / 2);
 
                 }
-                else if (GS.MyPosition.X > GS2.MyPosition.X + GS.MySize.Width)
+                else if (GS.MyPosition.X > GS2.MyPosition.X + GS2.MySize.Width)
                 {
                     StartX = GS.MyPosition.X;
                     StartY = GS.MyPosition.Y + (int)(GS.MySize.Height / 2);

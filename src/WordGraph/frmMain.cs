@@ -677,6 +677,7 @@ namespace WordGraph
                         MessageBox.Show("hoge");
                         break;
                 }
+                bmp.Dispose();
 
                 MessageBox.Show("エクスポートが完了しました", "WordGraph");
             }
@@ -751,6 +752,7 @@ namespace WordGraph
             // take rounding.
             System.Drawing.Font fo = new System.Drawing.Font(dg.GraphObj.Status.MyFont.Name, (float)zoom * dg.GraphObj.Status.MyFont.Size,
                 dg.GraphObj.Status.MyFont.Style);
+            dg.GraphObj.Status.MyFont.Dispose();
             dg.GraphObj.Status.MyFont = fo;
             dg.GraphObj.Status.LineWidth = (float)(dg.GraphObj.Status.LineWidth * zoom);
 
