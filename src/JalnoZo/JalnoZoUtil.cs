@@ -121,16 +121,16 @@ namespace JalnoZo
                 System.IO.FileMode.Open,
                 System.IO.FileAccess.Read))
             {
-            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f2 =
-                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-            // Limits the stream to LoginInfo; any other type in the file throws
-            // SerializationException, and the file is closed all the same.
-            f2.Binder = new RestrictedBinder(typeof(LoginInfo));
-            object obj2 = f2.Deserialize(fs);
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f2 =
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                // Limits the stream to LoginInfo; any other type in the file throws
+                // SerializationException, and the file is closed all the same.
+                f2.Binder = new RestrictedBinder(typeof(LoginInfo));
+                object obj2 = f2.Deserialize(fs);
 
-            fs.Close();
+                fs.Close();
 
-            return obj2;
+                return obj2;
             }
         }
 
