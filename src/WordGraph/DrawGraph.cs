@@ -471,7 +471,7 @@ namespace WordGraph
                         int StartY = 0;
                         int EndX = 0;
                         int EndY = 0;
-                        CalcLinePisition(GS, GS2, ref StartX, ref StartY, ref EndX, ref EndY);
+                        CalcLinePosition(GS, GS2, ref StartX, ref StartY, ref EndX, ref EndY);
 
                         Pen mypen2 = new Pen(Brushes.Black, GraphObj.Status.LineWidth);
                         if (GraphObj.Status.ShowArrow)
@@ -526,7 +526,7 @@ namespace WordGraph
         /// below, top to bottom; if their rows overlap, it runs side to side or through the nearer
         /// vertical edges. If no case matches, the ref values stay as the caller passed them.
         /// </summary>
-        public static void CalcLinePisition(GraphStatus GS, GraphStatus GS2,
+        public static void CalcLinePosition(GraphStatus GS, GraphStatus GS2,
              ref int StartX, ref int StartY, ref int EndX, ref int EndY)
         {
             if (GS.MyPosition.Y - GS.MySize.Height >= GS2.MyPosition.Y + GS2.MySize.Height)

@@ -539,7 +539,7 @@ namespace WordGraph
                             // Every linked label must exist in ObjectList, or the indexer throws.
                             GraphStatus g2 = dg.GraphObj.ObjectList[g.LabelList[DLNo].ObjectRank + "_" + g.LabelList[DLNo].ObjectNumber];
                             int x1 = 0, y1 = 0, x2 = 0, y2 = 0;
-                            DrawGraph.CalcLinePisition(g, g2, 
+                            DrawGraph.CalcLinePosition(g, g2, 
                             ref x1, ref y1, ref x2, ref y2);
 
                             ppt.Slides[1].Shapes.AddLine(x1, y1, x2, y2);

@@ -105,13 +105,13 @@ namespace WordGraph.Tests
         public void LinksJoinFacingEdges()
         {
             int x1 = 0, y1 = 0, x2 = 0, y2 = 0;
-            DrawGraph.CalcLinePisition(Word(0, 100), Word(0, 0), ref x1, ref y1, ref x2, ref y2);
+            DrawGraph.CalcLinePosition(Word(0, 100), Word(0, 0), ref x1, ref y1, ref x2, ref y2);
             Assert.Equal(new[] { 20, 100, 20, 14 }, new[] { x1, y1, x2, y2 });
 
-            DrawGraph.CalcLinePisition(Word(0, 0), Word(0, 100), ref x1, ref y1, ref x2, ref y2);
+            DrawGraph.CalcLinePosition(Word(0, 0), Word(0, 100), ref x1, ref y1, ref x2, ref y2);
             Assert.Equal(new[] { 20, 14, 20, 100 }, new[] { x1, y1, x2, y2 });
 
-            DrawGraph.CalcLinePisition(Word(0, 0), Word(100, 5), ref x1, ref y1, ref x2, ref y2);
+            DrawGraph.CalcLinePosition(Word(0, 0), Word(100, 5), ref x1, ref y1, ref x2, ref y2);
             Assert.Equal(new[] { 40, 7, 100, 12 }, new[] { x1, y1, x2, y2 });
         }
     }

@@ -71,7 +71,7 @@ namespace WordGraph.Tests
                     foreach (ObjectLabel l in g.LabelList)
                     {
                         int x1 = 0, y1 = 0, x2 = 0, y2 = 0;
-                        DrawGraph.CalcLinePisition(g, w[l.ObjectRank + "_" + l.ObjectNumber], ref x1, ref y1, ref x2, ref y2);
+                        DrawGraph.CalcLinePosition(g, w[l.ObjectRank + "_" + l.ObjectNumber], ref x1, ref y1, ref x2, ref y2);
                         if (new Rectangle(0, 0, bmp.Width, bmp.Height).Contains((x1 + x2) / 2, (y1 + y2) / 2))
                             Assert.True(bmp.GetPixel((x1 + x2) / 2, (y1 + y2) / 2).GetBrightness() < 0.7);
                     }
