@@ -10,13 +10,13 @@ using System;
 namespace WordGraph
 {
     /// <summary>
-    /// Returned by CheckError; Error is true only when every check passed, so SetObject treats
+    /// Returned by CheckError; NoError is true only when every check passed, so SetObject treats
     /// false as a read failure.
     /// </summary>
     struct ErrorMessage
     {
         public string Message;
-        public bool Error;
+        public bool NoError;
     }
 
     /// <summary>
@@ -62,7 +62,7 @@ namespace WordGraph
             List<string> RawData = loadText(textFile);
 
             ErrorMessage ErrorMsg = CheckError(RawData);
-            if (!(ErrorMsg.Error))
+            if (!ErrorMsg.NoError)
             {
                 MessageBox.Show(ErrorMsg.Message + "\r\n" + textFile, "読み込みエラー");
                 return false;
@@ -668,7 +668,7 @@ namespace WordGraph
         {
             ErrorMessage ErrMsg = new ErrorMessage();
             ErrMsg.Message = string.Empty;
-            ErrMsg.Error = false;
+            ErrMsg.NoError = false;
 
             if (RawData.Count <= 0)
             {
@@ -694,7 +694,7 @@ namespace WordGraph
                 return ErrMsg;
             }
 
-            ErrMsg.Error = true;
+            ErrMsg.NoError = true;
             return ErrMsg;
         }
 

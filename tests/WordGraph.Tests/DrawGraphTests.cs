@@ -37,10 +37,10 @@ namespace WordGraph.Tests
         public void IndentationMayRiseOneTabALineAndDropAnyNumber()
         {
             ErrorMessage ok = Check("A", "\tB", "\t\tC", "D");
-            Assert.True(ok.Error);
+            Assert.True(ok.NoError);
 
             ErrorMessage bad = Check("A", "\tB", "\t\t\tC", "D");
-            Assert.False(bad.Error);
+            Assert.False(bad.NoError);
             Assert.Equal("3行目のインデント構造が誤っています", bad.Message);
         }
 
