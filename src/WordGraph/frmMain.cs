@@ -88,10 +88,10 @@ namespace WordGraph
         /*
          * 新しいグラフを呼び出す場合
          */
-        private bool DrawNewGraph(String filepath, bool flag)
+        private bool DrawNewGraph(String filepath, bool loadFailed)
         {
             //描画ルーチン
-            if (!flag)
+            if (!loadFailed)
             {
                 //新しいCSVファイルからグラフオブジェクトを作る。
                 if (dg.SetObject(filepath))
@@ -126,10 +126,9 @@ namespace WordGraph
 
                 }
             }
-            // A true flag means the last load failed. It is passed straight back without reading
-            // the file, so checkbox and resize events do nothing until Draw succeeds on a newer
-            // write.
-            return flag;
+            // When the last load failed, loadFailed is passed straight back without reading the
+            // file, so checkbox and resize events do nothing until Draw succeeds on a newer write.
+            return loadFailed;
 
         }
 
@@ -233,11 +232,11 @@ namespace WordGraph
             if (ClickLeft)
             {
                 //クリックしたオブジェクトのキーの取得
-                String a = ol.ObjectRank + "_" + ol.ObjectNumber;
+                String key = ol.ObjectRank + "_" + ol.ObjectNumber;
 
-                if (dg.GraphObj.ObjectList.ContainsKey(a))
+                if (dg.GraphObj.ObjectList.ContainsKey(key))
                 {
-                    GraphStatus g = dg.GraphObj.ObjectList[a];
+                    GraphStatus g = dg.GraphObj.ObjectList[key];
                     // The box is centred on the cursor. Width 80 with the cursor at x=200 gives
                     // X=160.
                     g.MyPosition.X = e.X - (int)(g.MySize.Width / 2);
