@@ -648,7 +648,6 @@ namespace WordGraph
                             GraphStatus TmpGS = ObjectList[TmpStr];
                             ObjectLabel OL = new ObjectLabel(Depth, ObjectNum);
                             TmpGS.LabelList.Add(OL);
-                            ObjectList[TmpStr] = TmpGS;
                         }
                     }
                 }

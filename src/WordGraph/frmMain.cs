@@ -105,7 +105,6 @@ namespace WordGraph
 
                     dg.GraphObj.Status.ShowFrame = this.cbShowFrame.Checked;
                     dg.GraphObj.Status.Grouping = this.cbOverlap.Checked;
-                    dg.GraphObj.Status.ShowFrame = this.cbShowFrame.Checked;
                     dg.GraphObj.Status.ShowArrow = this.cbShowArrow.Checked;
                     dg.GraphObj.Status.Gravity = this.cbGrav.Checked;
 
@@ -525,8 +524,8 @@ namespace WordGraph
                             }
                             // The position is set again because the autosize above can move the
                             // shape.
-                            s.Top = (float)g.MyPosition.Y;
-                            s.Left = (float)g.MyPosition.X;
+                            s.Top = g.MyPosition.Y;
+                            s.Left = g.MyPosition.X;
                         }
 
                         if (!MyTitleList.ContainsKey(g.MyTitle)) MyTitleList.Add(g.MyTitle, true);
@@ -701,7 +700,7 @@ namespace WordGraph
             if (pictMain.Image == null) return;
             Bitmap bitmap = new Bitmap(pictMain.Image);
             //PowerPoint形式じゃコピーできんかった。
-            Clipboard.SetImage((Image)bitmap);
+            Clipboard.SetImage(bitmap);
             MessageBox.Show("画像をクリップボードにコピーしました", "WordGraph");
         }
 
@@ -725,21 +724,11 @@ namespace WordGraph
         {
             //拡大率
             double zoom = 1.2;
-            //データの移動
-            int X = pictMain.Width / 2, Y = pictMain.Height / 2;
-            X -= e.X;
-            Y -= e.Y;
-
-            int MouseState = 1;
 
             if (e.Delta <= 0)
             {
                 //縮小
                 zoom = 1 / zoom;
-
-                MouseState = -MouseState;
-               
-
             }
             else
             {
