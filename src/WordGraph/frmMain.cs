@@ -380,8 +380,6 @@ namespace WordGraph
          */
         private bool OpenNewFile()
         {
-            // Clearing the timestamp makes Draw treat the newly chosen file as changed.
-            dtUpdate = new System.DateTime();
             OpenFileDialog fileDialog = new OpenFileDialog();
             if (Directory.Exists(Path.GetDirectoryName(Properties.Settings.Default.FilePath)))
             {
@@ -403,6 +401,8 @@ namespace WordGraph
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 Properties.Settings.Default.FilePath = fileDialog.FileName;
+                // Clearing the timestamp makes Draw treat the newly chosen file as changed.
+                dtUpdate = new System.DateTime();
                 //値をとりあえず渡して中にいれる
                 return true;
             }
